@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class Leaderboard : MonoBehaviour {
 	float d;
-	private string leaderboard = "YOUR_LEADERBOARD_ID";
+	private string leaderboard = Class.leaderboard_leaderboard;
 	public Texture leaders;
 				
 	void Start () {
