@@ -10,11 +10,6 @@ public class Leaderboard : MonoBehaviour {
 		// Makes PlayGamesPlatform the Social.Active instance, which the cast in OnGUI depends on.
 		GooglePlayGames.PlayGamesPlatform.Activate();
 		Social.localUser.Authenticate(onProcessAuthentication);
-		// The best score is stored as a float. The leaderboard takes a whole number, so it is
-		// rounded.
-		long score = Mathf.RoundToInt(PlayerPrefs.GetFloat("best"));
-		
-		Social.ReportScore(score, leaderboard, onReportScore);
 	}
 	
 	// Update is called once per frame
@@ -39,6 +34,12 @@ public class Leaderboard : MonoBehaviour {
 	void onProcessAuthentication(bool success)
 	{
 		Debug.Log("onProcessAuthentication: " + success);
+		// Reported here, as sign-in finishes after Start and a score sent before it is lost.
+		// The best score is stored as a float. The leaderboard takes a whole number, so it is
+		// rounded.
+		long score = Mathf.RoundToInt(PlayerPrefs.GetFloat("best"));
+		
+		Social.ReportScore(score, leaderboard, onReportScore);
 	}
 	
 	void onReportScore(bool result)

@@ -353,7 +353,10 @@ public class Jobs
 	public void LeaderboardGetsTheRoundedBestAndShowsIt()
 	{
 		PlayerPrefs.SetFloat("best", 41.6f);
+		Host.later.Clear();
+		PlayGamesPlatform.Instance.authenticated = false;
 		Load("Main");
+		Assert.False(PlayGamesPlatform.Instance.authenticated);
 		Run("frames 1");
 		Assert.Same(PlayGamesPlatform.Instance, Social.Active);
 		Assert.True(PlayGamesPlatform.Instance.authenticated);

@@ -1,5 +1,5 @@
 // Stand-in for the Play Games plugin's PlayGamesPlatform, a sign-in and leaderboard service: a
-// local player signs in, and each leaderboard keeps the best score reported to it.
+// local player signs in at the next frame, and each leaderboard keeps the best score reported to it.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -21,11 +21,11 @@ namespace GooglePlayGames
 			return Instance;
 		}
 
-		public void Authenticate(Action<bool> callback)
+		public void Authenticate(Action<bool> callback) => Host.later.Add(() =>
 		{
 			authenticated = true;
 			callback(true);
-		}
+		});
 
 		public void ReportScore(long score, string board, Action<bool> callback)
 		{
