@@ -41,8 +41,9 @@ public class Pause : MonoBehaviour {
 		restart.SetActive (false);
 		quit.SetActive (false);
 		
-		// Resets speed in case a scene was loaded while paused or slowed.
+		// Resets speed and the static slow flag in case a scene was loaded while paused or slowed.
 		Time.timeScale = 1f;
+		slow = false;
 		
 	}
 	
@@ -75,7 +76,8 @@ public class Pause : MonoBehaviour {
 		}
 		else if (paused) {
 			paused = false;		
-			Time.timeScale=1f;
+			// Resumes at the slow-motion speed while its effect is still on.
+			Time.timeScale=slow ? 0.66f : 1f;
 			cam = GameObject.Find ("Main Camera");
 
 			cam.GetComponent<Grayscale>().enabled=false;
@@ -106,7 +108,7 @@ public class Pause : MonoBehaviour {
 	public void loadmenu(){
 		Application.LoadLevel ("Main");
 		BlockGeneration.time=0;
-		// Called while paused, this toggles the pause state off and restores a time scale of 1.
+		// Called while paused, this toggles the pause state off and restores the time scale.
 		Paused ();
 	}
 	public void reload(){
