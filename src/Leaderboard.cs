@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class Leaderboard : MonoBehaviour {
 	float d;
-	private string leaderboard = Class.leaderboard_leaderboard;
+	private string leaderboard = GPGSIds.leaderboard_leaderboard;
 	public Texture leaders;
 				
 	void Start () {

@@ -360,11 +360,11 @@ public class Jobs
 		Run("frames 1");
 		Assert.Same(PlayGamesPlatform.Instance, Social.Active);
 		Assert.True(PlayGamesPlatform.Instance.authenticated);
-		Assert.Equal(42, PlayGamesPlatform.Instance.scores[Class.leaderboard_leaderboard]);
+		Assert.Equal(42, PlayGamesPlatform.Instance.scores[GPGSIds.leaderboard_leaderboard]);
 		var output = new StringWriter();
 		System.Console.SetOut(output);
 		Run("click 1360 100");
-		Assert.Contains("Leaderboard " + Class.leaderboard_leaderboard + ": local player 42", output.ToString());
+		Assert.Contains("Leaderboard " + GPGSIds.leaderboard_leaderboard + ": local player 42", output.ToString());
 	}
 
 	[Fact]

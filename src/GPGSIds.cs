@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class Class {
+public static class GPGSIds {
 
 	/// <summary>
 	/// Leaderboard id kept as a constant for calls into the Play Games API.
