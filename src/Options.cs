@@ -111,8 +111,7 @@ public class Options : MonoBehaviour {
 		// Price is i * 100 stars, so slot 2 costs 200 and slot 3 costs 300; without enough stars
 		// nothing changes.
 		if (PlayerPrefs.GetInt (s) != 1 && PlayerPrefs.GetFloat ("Stars") >= i * 100) {
-			float tmp = PlayerPrefs.GetFloat ("Stars") - i * 100;
-			PlayerPrefs.SetFloat ("Stars",tmp);
+			PlayerPrefs.SetFloat ("Stars", PlayerPrefs.GetFloat ("Stars") - i * 100);
 			PlayerPrefs.SetInt ("platform", i);
 			PlayerPrefs.SetInt (s, 1);
 			// Saved right away so a purchase is not lost if the app is killed.

@@ -90,16 +90,12 @@ public class Pause : MonoBehaviour {
 	/// </summary>
 	public static void Slow(){
 		if (!slow) {
-			float f = 0.66f;
-			Time.timeScale = f;
-			Time.timeScale = f;
+			Time.timeScale = 0.66f;
 			slow = true;
 			cam.GetComponent<SepiaTone>().enabled=true;
 			cam.GetComponent<AudioSource>().pitch = 0.75f;
 		} else {
-			float f = 3f / 3f;
-			Time.timeScale = f;
-			Time.timeScale = f;
+			Time.timeScale = 1f;
 			slow = false;
 			cam.GetComponent<SepiaTone>().enabled=false;
 			cam.GetComponent<AudioSource>().pitch = 1f;
