@@ -14,8 +14,8 @@ public class MainScene : MonoBehaviour {
 
 	float d; 
 	void Start () {
-		// CheckFirst is never set here, so this runs on every launch and resets the chosen
-		// platform to 1 each time the menu starts.
+		// CheckFirst is set by Lose once a best score is stored; until then the chosen platform
+		// is reset to 1 each time the menu starts.
 		if (PlayerPrefs.GetInt ("CheckFirst") != 1) {
 			PlayerPrefs.SetInt("platform",1);
 		}
